@@ -1,0 +1,24 @@
+namespace DalraZo.Application.DTOs;
+
+/// <summary>
+/// Keeps the HTTP status and the unparsed body together.
+/// </summary>
+public sealed record UpdateManifestResponse(int StatusCode, string RawBody);
+
+/// <summary>
+/// PackageUrl and PackageSha256 may be null, and AllowDowngrade states whether an older version may
+/// be installed.
+/// </summary>
+public sealed record UpdateManifestPayload(
+    int ManifestVersion,
+    string Product,
+    string Version,
+    string MinimumVersion,
+    string Platform,
+    DateTimeOffset ReleaseDate,
+    string? PackageUrl,
+    string? PackageSha256,
+    long PackageSize,
+    string DatabaseSchemaVersion,
+    string? ReleaseNotes,
+    bool AllowDowngrade);

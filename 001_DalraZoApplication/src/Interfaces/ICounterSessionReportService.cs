@@ -1,0 +1,16 @@
+using DalraZo.Application.DTOs;
+
+namespace DalraZo.Application.Interfaces;
+
+/// <summary>
+/// Reconciliation reporting (Development Plan Phase 6 Slice 4.2) over the counter session
+/// lifecycle, kept apart from the write-side counter service.
+/// </summary>
+public interface ICounterSessionReportService
+{
+    /// <summary>
+    /// Every filter is optional; null branch, counter or date bounds widen the summary instead of
+    /// failing.
+    /// </summary>
+    Task<ReconciliationSummaryDto> ReconciliationSummaryAsync(int? branchId, int? counterId, DateOnly? from, DateOnly? to, CancellationToken cancellationToken = default);
+}

@@ -1,0 +1,26 @@
+using DalraZo.Application.DTOs;
+
+namespace DalraZo.Application.Interfaces;
+
+/// <summary>
+/// Development Plan Phase 5 "Add Purchase Return update inventory" (recommended
+/// later than normal purchase creation, and it has NO separate Prompt 0 on the
+/// provided inventory work list — BUILD_NOTES §12.6): inventory decrease and
+/// supplier-balance effect by return type, validated against returnable quantity.
+/// Reports over returns are still Phase 6 Slice 4.
+/// </summary>
+public interface IPurchaseReturnService
+{
+    /// <summary>
+    /// Null filters list returns across all invoices, branches and suppliers.
+    /// </summary>
+    Task<IReadOnlyList<PurchaseReturnDto>> ListAsync(int? purchaseInvoiceId, int? branchId, int? supplierId, CancellationToken cancellationToken = default);
+
+    Task<PurchaseReturnDto?> FindAsync(int id, CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// A return is always made against one purchase invoice, named by the id outside the request
+    /// body.
+    /// </summary>
+    Task<PurchaseReturnDto> CreateAsync(int purchaseInvoiceId, CreatePurchaseReturnRequest request, int? actingUserId, CancellationToken cancellationToken = default);
+}
