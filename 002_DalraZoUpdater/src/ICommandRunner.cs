@@ -16,3 +16,8 @@ public interface ICommandRunner
         TimeSpan? timeout = null,
         CancellationToken cancellationToken = default);
 }
+
+/// <summary>
+/// Exit code and captured standard output and standard error of a finished program.
+/// </summary>
+public sealed record CommandResult(int ExitCode, string StandardOutput, string StandardError);

@@ -15,3 +15,24 @@ public static class ApiResponse
         string message, IReadOnlyDictionary<string, string>? errors = null) =>
         ApiResponse<object>.Fail(message, errors);
 }
+
+/// <summary>
+/// Envelope for every API response: Success tells the outcome, Data carries the payload on success
+/// and Errors the per-field messages on failure.
+/// </summary>
+public sealed class ApiResponse<T>
+{
+    public bool Success { get; init; }
+
+    public string? Message { get; init; }
+
+    public T? Data { get; init; }
+
+    public IReadOnlyDictionary<string, string>? Errors { get; init; }
+
+    public static ApiResponse<T> Ok(T? data, string? message = null) =>
+        new() { Success = true, Data = data, Message = message };
+
+    public static ApiResponse<T> Fail(string message, IReadOnlyDictionary<string, string>? errors = null) =>
+        new() { Success = false, Message = message, Errors = errors };
+}

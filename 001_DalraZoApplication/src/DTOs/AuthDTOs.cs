@@ -23,3 +23,18 @@ public sealed class ChangeOwnPasswordRequest
 
     public string Password { get; init; } = string.Empty;
 }
+
+/// <summary>User account as returned to clients.</summary>
+public sealed class UserDto
+{
+}
+
+/// <summary>Admin request to create a user account.</summary>
+public sealed class CreateUserRequest
+{
+}
+
+/// <summary>Admin request to change a user account.</summary>
+public sealed class UpdateUserRequest
+{
+}

@@ -22,3 +22,9 @@ public sealed record UpdateManifestPayload(
     string DatabaseSchemaVersion,
     string? ReleaseNotes,
     bool AllowDowngrade);
+
+/// <summary>Outcome of checking the update server for a newer release.</summary>
+public sealed record UpdateCheckResult;
+
+/// <summary>Outcome of downloading the package a manifest describes.</summary>
+public sealed record UpdateDownloadResult;

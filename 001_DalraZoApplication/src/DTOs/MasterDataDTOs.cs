@@ -95,6 +95,16 @@ public sealed class ProductCategoryDto
     public DateTime? UpdatedAt { get; init; }
 }
 
+/// <summary>Drug schedule lookup, as listed in product pickers.</summary>
+public sealed class DrugScheduleDto
+{
+}
+
+/// <summary>Summary of what the master data seeder wrote.</summary>
+public sealed class SeedResult
+{
+}
+
 /// <summary>
 /// Name defaults to empty, and IsActive is nullable so an omitted flag can be told apart from
 /// false.

@@ -2,6 +2,11 @@ using System.Text.Json.Serialization;
 
 namespace DalraZo.Application.DTOs;
 
+/// <summary>Request to create a counter in a branch.</summary>
+public sealed class CreateCounterRequest
+{
+}
+
 /// <summary>
 /// Every member is nullable so a caller can send only the fields it wants to change; null here
 /// means the field was left out, not that it should be cleared.

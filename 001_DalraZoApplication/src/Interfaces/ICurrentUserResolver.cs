@@ -11,3 +11,6 @@ public interface ICurrentUserResolver
     /// </summary>
     Task<ResolvedCurrentUser> ResolveAsync(int userId, CancellationToken cancellationToken = default);
 }
+
+/// <summary>The effective user that ICurrentUserResolver resolves.</summary>
+public sealed record ResolvedCurrentUser;

@@ -13,3 +13,9 @@ public interface IInventoryReceiptGateway
     /// </summary>
     Task<InventoryReceiptResult> ReceivePurchaseLineAsync(PurchaseStockReceipt request, CancellationToken cancellationToken = default);
 }
+
+/// <summary>One received purchase line handed to the gateway.</summary>
+public sealed record PurchaseStockReceipt;
+
+/// <summary>Stock effect of one received purchase line.</summary>
+public sealed record InventoryReceiptResult;

@@ -40,3 +40,8 @@ public sealed record SaleReturnStockRestoreRequest(
     int SaleReturnId,
     string SaleInvoiceNumber,
     int? ActingUserId);
+
+/// <summary>
+/// Stock decrement for one purchase-return line, validated and written in one transaction.
+/// </summary>
+public sealed record PurchaseReturnStockDecrementRequest;
