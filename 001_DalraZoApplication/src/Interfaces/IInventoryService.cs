@@ -1,47 +1,34 @@
+using DalraZo.Application.DTOs;
+
 namespace DalraZo.Application.Interfaces;
 
-/// <summary>
-/// Each stock request targets one batch in one branch; Quantity and SellingRate are decimals, so
-/// fractional units are allowed.
-/// </summary>
-public sealed record SaleStockDecrementRequest(
-    int ProductId,
-    int BranchId,
-    int BatchId,
-    decimal Quantity,
-    decimal SellingRate,
-    int SaleId,
-    DateOnly SaleDate,
-    int? ActingUserId);
+public interface IInventoryService
+{
+    Task<IReadOnlyList<CurrentStockRowDto>> CurrentStockAsync(int? branchId, string? status, CancellationToken cancellationToken = default);
 
-/// <summary>
-/// A reversal carries the invoice number and cancel reason along with the sale id.
-/// </summary>
-public sealed record SaleStockReversalRequest(
-    int ProductId,
-    int BranchId,
-    int BatchId,
-    decimal Quantity,
-    decimal SellingRate,
-    int SaleId,
-    string InvoiceNumber,
-    string CancelReason,
-    int? ActingUserId);
+    /// <summary>
+    /// Zero-quantity batches are left out unless includeZero is set, keeping the list to sellable
+    /// stock by default.
+    /// </summary>
+    Task<IReadOnlyList<BatchDto>> BatchStockAsync(int? branchId, int? productId, string? expiryBucket, string? search, bool includeZero, CancellationToken cancellationToken = default);
 
-/// <summary>
-/// Keyed by the sale-return id, with the originating sale's invoice number.
-/// </summary>
-public sealed record SaleReturnStockRestoreRequest(
-    int ProductId,
-    int BranchId,
-    int BatchId,
-    decimal Quantity,
-    decimal SellingRate,
-    int SaleReturnId,
-    string SaleInvoiceNumber,
-    int? ActingUserId);
+    Task<IReadOnlyList<ExpirySummaryRowDto>> ExpirySummaryAsync(int? branchId, CancellationToken cancellationToken = default);
 
-/// <summary>
-/// Stock decrement for one purchase-return line, validated and written in one transaction.
-/// </summary>
-public sealed record PurchaseReturnStockDecrementRequest;
+    Task<IReadOnlyList<StockTransactionDto>> StockLedgerAsync(int? branchId, int? productId, int? batchId, string? transactionType, DateOnly? from, DateOnly? to, CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// Both product and branch are required here, unlike the other queries, because it feeds batch
+    /// picking for one product at one branch.
+    /// </summary>
+    Task<IReadOnlyList<BatchDto>> AvailableBatchesAsync(int productId, int branchId, CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// Returns the batch after adjustment so callers see the new quantity without a second read.
+    /// </summary>
+    Task<BatchDto> AdjustStockAsync(AdjustStockRequest request, int? actingUserId, CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// Moves stock between branches in one call and returns the outcome of both sides.
+    /// </summary>
+    Task<StockTransferResultDto> TransferStockAsync(TransferStockRequest request, int? actingUserId, CancellationToken cancellationToken = default);
+}
