@@ -20,7 +20,7 @@ public interface IAuthenticationService
     Task LogoutAsync(string? refreshToken, CancellationToken cancellationToken = default);
 
     /// <summary>
-    /// Revoke every refresh session for one account — backlog 5.1.4 Option B "Logout All Devices".
+    /// Revoke every refresh session for one account — "Logout All Devices".
     /// Idempotent; an account with no live sessions is not an error.
     /// </summary>
     Task LogoutAllSessionsAsync(int userId, CancellationToken cancellationToken = default);

@@ -1,10 +1,10 @@
 namespace DalraZo.Application.Interfaces;
 
 /// <summary>
-/// Owns the AES-GCM key protecting database backup <c>.bpk</c> files (Phase 10 Slice 8.1,
-/// delivered as Slice 10.2). The key is generated once on first use, written to
+/// Owns the AES-GCM key protecting database backup <c>.bpk</c> files. The key is
+/// generated once on first use, written to
 /// <c>%ProgramData%\DalraZo\backup-key.bin</c>, and envelope-encrypted with the software's
-/// RSA public key as the recovery escrow. Distinct from the license-signing keypair (ADR-0014),
+/// RSA public key as the recovery escrow. Distinct from the license-signing keypair,
 /// which is never involved in backup encryption.
 /// </summary>
 public interface IBackupEncryptionKeyManager

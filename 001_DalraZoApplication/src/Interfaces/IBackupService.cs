@@ -3,7 +3,7 @@ using DalraZo.Application.DTOs;
 namespace DalraZo.Application.Interfaces;
 
 /// <summary>
-/// Database backup/restore (Development Plan Phase 10 Slice 8.1 — ADR-0002 through ADR-0007).
+/// Database backup/restore.
 /// </summary>
 public interface IBackupService
 {
@@ -18,7 +18,7 @@ public interface IBackupService
     Task<BackupDto?> FindAsync(int id, CancellationToken cancellationToken = default);
 
     /// <summary>
-    /// Reserved for future UI use (threat-model 1.23) — Phase 13's backup-management screen is
+    /// Reserved for future UI use — the backup-management screen is
     /// deliberately list/run/verify/restore only, so this is not exposed over HTTP today.
     /// </summary>
     Task DeleteAsync(int id, int? actingUserId, CancellationToken cancellationToken = default);
@@ -49,7 +49,7 @@ public interface IBackupService
 
     /// <summary>
     /// Restore a recorded, managed <c>.bpk</c>. Requires explicit confirmation and refuses to
-    /// run if a sale is in progress — no automatic pre-restore safety backup (threat-model 1.19).
+    /// run if a sale is in progress — no automatic pre-restore safety backup.
     /// </summary>
     Task<BackupDto> RestoreAsync(int id, int? actingUserId, bool confirm, CancellationToken cancellationToken = default);
 
@@ -57,18 +57,18 @@ public interface IBackupService
     /// Upserts only the settings present on <paramref name="request"/> (enabled/time/retention)
     /// into the persisted <c>backup_settings</c> row. A present <c>BackupLocation</c> key is
     /// deliberately ignored here, preventing a request-body path from ever reaching the
-    /// persisted row (finding 3).
+    /// persisted row.
     /// </summary>
     Task<BackupStatusDto> UpdateSettingsAsync(UpdateBackupSettingsRequest request, int? actingUserId, CancellationToken cancellationToken = default);
 
     /// <summary>
-    /// Key-escrow status for the pre-restore warning wording (threat-model 1.16) — whether this
+    /// Key-escrow status for the pre-restore warning wording — whether this
     /// installation's AES key currently has a recovery escrow.
     /// </summary>
     Task<BackupKeyStatusDto> GetKeyStatusAsync(CancellationToken cancellationToken = default);
 
     /// <summary>
-    /// Operator acknowledgement (Phase 13, threat-model 1.16) that the exported recovery-key
+    /// Operator acknowledgement that the exported recovery-key
     /// bundle and its whereabouts are recorded. Requires <paramref name="confirm"/> set like
     /// <see cref="RestoreAsync"/>. Returns the refreshed <see cref="BackupKeyStatusDto"/>.
     /// </summary>

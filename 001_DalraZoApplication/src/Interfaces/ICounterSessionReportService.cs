@@ -3,7 +3,7 @@ using DalraZo.Application.DTOs;
 namespace DalraZo.Application.Interfaces;
 
 /// <summary>
-/// Reconciliation reporting (Development Plan Phase 6 Slice 4.2) over the counter session
+/// Reconciliation reporting over the counter session
 /// lifecycle, kept apart from the write-side counter service.
 /// </summary>
 public interface ICounterSessionReportService

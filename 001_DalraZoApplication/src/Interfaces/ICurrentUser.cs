@@ -2,7 +2,7 @@ namespace DalraZo.Application.Interfaces;
 
 /// <summary>
 /// Request-scoped identity of the authenticated staff member. Populated by
-/// <c>CurrentUserMiddleware</c> (stateless bearer auth-architecture spec, §6) from
+/// <c>CurrentUserMiddleware</c> (stateless bearer auth) from
 /// the signed access token's <c>sub</c> claim plus a database permission lookup.
 /// </summary>
 public interface ICurrentUser

@@ -3,7 +3,7 @@ using DalraZo.Application.DTOs;
 namespace DalraZo.Application.Interfaces;
 
 /// <summary>
-/// GST/finance reporting (Development Plan Phase 6 Slice 4.4), with its own
+/// GST/finance reporting, with its own
 /// fixed-threshold B2B/B2C splitting rule.
 /// </summary>
 public interface IGstReportService

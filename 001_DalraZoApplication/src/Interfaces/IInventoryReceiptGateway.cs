@@ -2,8 +2,7 @@ namespace DalraZo.Application.Interfaces;
 
 /// <summary>
 /// Owning surface for the ONLY thing the purchase flow ever causes against
-/// product/batch/conversion/stock-summary rows (inventory-receipt-gateway
-/// spec, Slice 5).
+/// product/batch/conversion/stock-summary rows.
 /// </summary>
 public interface IInventoryReceiptGateway
 {

@@ -2,18 +2,18 @@ namespace DalraZo.Application.Interfaces;
 
 /// <summary>
 /// Owning surface for sales VALIDATION/ENFORCEMENT reads against the Prescription
-/// module (Phase 9 Slice 7).
+/// module.
 ///
-/// WHY THIS EXISTS — <c>BuildingBlocks.SplitReadWrite.md</c> forbids one feature's
+/// WHY THIS EXISTS — the read/write split forbids one feature's
 /// write service constructing ANOTHER feature's write repository; this codebase's
 /// established precedent (PurchaseReturnStockGateway/IInventoryReceiptGateway) is one
 /// small gateway interface owned by the CONSUMING feature, implemented by the
 /// owning feature's own write-side service (<c>PrescriptionService</c>), which
 /// already owns its own <c>PrescriptionRepository</c>. The consuming
 /// feature (SalesInvoice) never names Prescription table internals directly — only
-/// this interface's existence checks. Slice 9 added
-/// <see cref="IsPrescriptionRequiredForProductAsync"/> alongside — read-only checks only,
-/// no cross-slice write added.
+/// this interface's existence checks and
+/// <see cref="IsPrescriptionRequiredForProductAsync"/> — read-only checks only,
+/// no cross-feature write.
 /// </summary>
 public interface IPrescriptionSalesGateway
 {

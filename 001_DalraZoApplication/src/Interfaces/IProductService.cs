@@ -32,7 +32,7 @@ public interface IProductService
     Task DeleteAsync(int id, int? actingUserId, CancellationToken cancellationToken = default);
 
     /// <summary>
-    /// Phase 7 Slice 5: bulk-saves parsed CSV rows through the same <see cref="Domain.Entities.Product"/>
+    /// Bulk-saves parsed CSV rows through the same <see cref="Domain.Entities.Product"/>
     /// factory create/update path single create/edit uses — only valid rows are saved (per-row
     /// accountability, nothing is all-or-nothing). Each row's <c>effective_*</c> columns are
     /// validated as a business-rule subset; missing ones fall back to whatever the product

@@ -3,11 +3,8 @@ using DalraZo.Application.DTOs;
 namespace DalraZo.Application.Interfaces;
 
 /// <summary>
-/// Development Plan Phase 5 "Add Purchase Return update inventory" (recommended
-/// later than normal purchase creation, and it has NO separate Prompt 0 on the
-/// provided inventory work list — BUILD_NOTES §12.6): inventory decrease and
+/// Purchase returns: inventory decrease and
 /// supplier-balance effect by return type, validated against returnable quantity.
-/// Reports over returns are still Phase 6 Slice 4.
 /// </summary>
 public interface IPurchaseReturnService
 {

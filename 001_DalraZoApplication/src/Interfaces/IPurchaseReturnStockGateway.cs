@@ -2,13 +2,10 @@ namespace DalraZo.Application.Interfaces;
 
 /// <summary>
 /// Owning surface for the stock-DECREMENT half the purchase-return flow
-/// performs (Development Plan Phase 5 "Add Purchase Return update
-/// inventory" — recommended later than normal purchase creation, and it has NO
-/// separate Prompt 0 on the provided inventory work list: BUILD_NOTES §12.6).
+/// performs.
 /// Exists because the purchase-return branch/product snapshot validation must
 /// run inside the SAME transaction as the decrement itself (the currentStock
-/// >= returnedQty guard is the real concurrency barrier, consistent with
-/// DEV_TESTING.md's documented Phase 3 race-integrity rationale) — so instead of splitting
+/// >= returnedQty guard is the real concurrency barrier) — so instead of splitting
 /// validation outside the transaction, the whole operation stays in one write
 /// path, parallel to IInventoryReceiptGateway's purchase-receive counterpart.
 /// </summary>

@@ -8,8 +8,8 @@ namespace DalraZo.Application.Interfaces;
 /// permissions) endpoints and (b) the <c>IAuthorizationService</c> policy
 /// provider's <c>RequirePermissionAttribute.Permissions</c> resolution — all
 /// against the real <c>permissions</c>/<c>role_permissions</c> data, never a
-/// hand-rolled segment check (auth-architecture spec §6.4). Reads only — role
-/// create/edit and permission-assignment management are future slices.
+/// hand-rolled segment check. Reads only — role
+/// create/edit and permission-assignment management are not part of it.
 /// </summary>
 public interface IRoleManagementService
 {
